@@ -31,11 +31,11 @@ namespace GarriRia
         [XmlAttribute(AttributeName = "lov")]
         public string LovValue;
         /// <summary>
-        /// Defaults to G, so the lot attribute is always written even when the caller never sets
+        /// Defaults to Group, so the lot attribute is always written even when the caller never sets
         /// it.
         /// </summary>
         [XmlAttribute(AttributeName = "lot")]
         [DataMember(Name = "lot", EmitDefaultValue = true)]
-        public LotType LotType = LotType.G;
+        public LotType LotType = LotType.Group;
     }
 }

@@ -19,26 +19,26 @@ namespace GarriRia
         [XmlAttribute(AttributeName = "bt")]
         public string BiometricType;
         /// <summary>
-        /// Every flag defaults to n, so only the factors a caller sets to y are claimed; these
+        /// Every flag defaults to No, so only the factors a caller sets to Yes are claimed; these
         /// members lack EmitDefaultValue and are always emitted.
         /// </summary>
         [XmlAttribute(AttributeName = "pi")]
         [DataMember(Name = "pi")]
-        public YesNoType PersonalIdentity = YesNoType.n;
+        public YesNoType PersonalIdentity = YesNoType.No;
         [DataMember(Name = "pa")]
         [XmlAttribute(AttributeName = "pa")]
-        public YesNoType PersonalAddress = YesNoType.n;
+        public YesNoType PersonalAddress = YesNoType.No;
         [DataMember(Name = "pfa")]
         [XmlAttribute(AttributeName = "pfa")]
-        public YesNoType PersonalFuzzyMatch = YesNoType.n;
+        public YesNoType PersonalFuzzyMatch = YesNoType.No;
         [DataMember(Name = "bio")]
         [XmlAttribute(AttributeName = "bio")]
-        public YesNoType Biometric = YesNoType.n;
+        public YesNoType Biometric = YesNoType.No;
         [XmlAttribute]
         [DataMember]
-        public YesNoType pin = YesNoType.n;
+        public YesNoType pin = YesNoType.No;
         [DataMember(Name = "otp")]
         [XmlAttribute(AttributeName = "otp")]
-        public YesNoType OneTimePassword = YesNoType.n;       
+        public YesNoType OneTimePassword = YesNoType.No;       
     }
 }
