@@ -88,19 +88,19 @@ namespace Tests
             }
         }
 
-        static JObject Unwrap(string answer)
+        static string Unwrap(string answer)
         {
             Assert.StartsWith("authenticate(", answer);
             Assert.EndsWith(")", answer);
-            return JObject.Parse(answer.Substring(13, answer.Length - 14));
+            return answer.Substring(13, answer.Length - 14);
         }
 
         [Fact]
         public void StartAndDeviceInfo()
         {
             string answer = Run(true, () => Get(Info));
-            Assert.StartsWith("authenticate(<DeviceInfo ", answer);
-            XElement info = XElement.Parse(answer.Substring(13, answer.Length - 14));
+            XElement info = XElement.Parse(Unwrap(answer));
+            Assert.Equal("DeviceInfo", info.Name.LocalName);
             Assert.NotNull(info.Attribute("dpId"));
         }
 
@@ -113,7 +113,7 @@ namespace Tests
 
             for (int i = 0; i < queries.Length; i++)
             {
-                JObject msg = Unwrap(answers[i]);
+                JObject msg = JObject.Parse(Unwrap(answers[i]));
                 Assert.Equal(0, (int)msg["status"]);
                 XElement resp = XElement.Parse(Encoding.UTF8.GetString(Convert.FromBase64String((string)msg["data"]))).Element("Resp");
                 Assert.Equal((string)resp.Attribute("errInfo"), (string)msg["message"]);
@@ -130,7 +130,7 @@ namespace Tests
         [Fact]
         public void CaptureWithoutTypeReturnsTheDeviceError()
         {
-            JObject msg = Unwrap(Run(true, () => Get(Capture + "?fCount=1")));
+            JObject msg = JObject.Parse(Unwrap(Run(true, () => Get(Capture + "?fCount=1"))));
             Assert.NotEqual(0, (int)msg["status"]);
             Assert.NotEmpty((string)msg["message"]);
             Assert.Null(msg["data"]);
