@@ -48,19 +48,29 @@ namespace Tests
         static Process StartService(string dir)
         {
             string exe = Path.Combine(Bin, "RDBiometricService.exe");
-            return Start("mono-service", "--debug -l:" + Path.Combine(dir, "rd.lock") + " " + exe, dir, 12347);
+            return Start("mono-service", "--debug -l:" + LockFile(dir) + " " + exe, dir, 12347);
         }
 
-        // mono-service sets up its SIGTERM handler only after OnStart returns, so a signal sent
-        // before that is lost: it is sent again until the process ends.
-        static void Stop(Process p)
+        static string LockFile(string dir)
         {
-            for (int i = 0; i < 20 && !p.HasExited; i++)
+            return Path.Combine(dir, "rd.lock");
+        }
+
+        // The service has stopped once the process has exited or mono-service, after OnStop, has
+        // deleted its lock file as its Main ends. The Mono runtime can then hang in its exit,
+        // so a process still there a few seconds later is killed.
+        static void Stop(Process p, string lockFile = null)
+        {
+            Process.Start("kill", "-TERM " + p.Id).WaitForExit();
+            Func<bool> stopped = () => p.HasExited || lockFile != null && !File.Exists(lockFile);
+            for (int i = 0; i < 200 && !stopped(); i++) Thread.Sleep(100);
+            bool done = stopped();
+            if (!p.WaitForExit(5000))
             {
-                Process.Start("kill", "-TERM " + p.Id).WaitForExit();
-                p.WaitForExit(1000);
+                p.Kill();
+                p.WaitForExit();
             }
-            Assert.True(p.HasExited);
+            Assert.True(done);
         }
 
         static string NewFolder()
@@ -76,15 +86,22 @@ namespace Tests
         static T Run<T>(bool device, Func<T> calls)
         {
             Process stub = device ? StartDevice() : null;
-            Process service = StartService(NewFolder());
+            string dir = NewFolder();
+            Process service = StartService(dir);
             try
             {
                 return calls();
             }
             finally
             {
-                Stop(service);
-                if (stub != null) Stop(stub);
+                try
+                {
+                    Stop(service, LockFile(dir));
+                }
+                finally
+                {
+                    if (stub != null) Stop(stub);
+                }
             }
         }
 
@@ -174,7 +191,7 @@ namespace Tests
             File.WriteAllText(flag, "");
             try
             {
-                Stop(StartService(dir));
+                Stop(StartService(dir), LockFile(dir));
             }
             finally
             {
