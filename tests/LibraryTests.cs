@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Xml;
@@ -115,6 +116,30 @@ namespace Tests
             string text = xml.XmlDocToString(doc);
             Assert.Contains("encoding=\"utf-8\"", text);
             Assert.Contains("<Hmac>mac</Hmac>", text);
+        }
+
+        [Fact]
+        public void NonAsciiTextOnANonUtf8DefaultCodePage()
+        {
+            // Encoding.Default is set to Latin-1 for this test, as on a system whose code page is not UTF-8.
+            FieldInfo field = typeof(Encoding).GetField("defaultEncoding", BindingFlags.NonPublic | BindingFlags.Static);
+            Encoding saved = Encoding.Default;
+            field.SetValue(null, Encoding.GetEncoding("iso-8859-1"));
+            try
+            {
+                string text = xml.Serialize(typeof(PersonalIdentity), new PersonalIdentity { name = "Zo\u00eb" });
+                Assert.Equal("Zo\u00eb", (string)XElement.Parse(text).Attribute("name"));
+
+                AuthRes res = (AuthRes)xml.Deserialize(typeof(AuthRes), "<?xml version=\"1.0\" encoding=\"utf-8\"?><AuthRes ret=\"Yes\" txn=\"t\u00e9\"/>");
+                Assert.Equal("t\u00e9", res.TransactionId);
+
+                XmlDocument doc = xml.XmlDocSerialize(typeof(Hmac), new Hmac { value = "m\u00e9" });
+                Assert.Equal("m\u00e9", ((Hmac)xml.Deserialize(typeof(Hmac), doc)).value);
+            }
+            finally
+            {
+                field.SetValue(null, saved);
+            }
         }
 
         [Fact]

@@ -24,9 +24,9 @@ namespace GarriRia
                 // its default xsi and xsd declarations to the root element.
                 ns.Add(string.Empty, string.Empty);
                 xs.Serialize(ms, obj, ns);
-                // The bytes are decoded with Encoding.Default, the same encoding that
-                // Deserialize(Type, String) uses to turn text back into bytes.
-                retVal = Encoding.Default.GetString(ms.ToArray());
+                // The serializer writes UTF-8, the same encoding that Deserialize(Type, String)
+                // uses to turn text back into bytes.
+                retVal = Encoding.UTF8.GetString(ms.ToArray());
                 return retVal;
             }
             catch (Exception ex)
@@ -60,7 +60,7 @@ namespace GarriRia
             {
                 ns.Add("ns2", ns2);
                 xs.Serialize(ms, obj, ns);
-                retVal = Encoding.Default.GetString(ms.ToArray());
+                retVal = Encoding.UTF8.GetString(ms.ToArray());
                 return retVal;
             }
             catch (Exception ex)
@@ -112,7 +112,7 @@ namespace GarriRia
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             try
             {
-                s = new MemoryStream(Encoding.Default.GetBytes(xml));
+                s = new MemoryStream(Encoding.UTF8.GetBytes(xml));
                 retVal = xs.Deserialize(s);
                 return retVal;
             }
@@ -151,11 +151,11 @@ namespace GarriRia
                     sw.Dispose();
                 }
                 // StringWriter declares utf-16, but the bytes below are produced with
-                // Encoding.Default. Removing the declaration keeps the reader from trusting a
+                // Encoding.UTF8. Removing the declaration keeps the reader from trusting a
                 // label that does not match the bytes.
                 xml = xml.Replace("encoding=\"utf-16\"", string.Empty);
                 xml = xml.Replace("encoding=\"utf-8\"", string.Empty);
-                s = new MemoryStream(Encoding.Default.GetBytes(xml));
+                s = new MemoryStream(Encoding.UTF8.GetBytes(xml));
                 retVal = xs.Deserialize(s);
                 return retVal;
             }
