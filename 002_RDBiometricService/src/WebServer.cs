@@ -107,6 +107,15 @@ namespace RD_Biometric_Service
                                 msg.Add("status", -1);
                                 msg.Add("message", "Plesae Ensure That Biometric RD Service is Running");
                                 rstr = msg.ToString();
+                                try
+                                {
+                                    byte[] buf = Encoding.UTF8.GetBytes(rstr);
+                                    ctx.Response.ContentLength64 = buf.Length;
+                                    ctx.Response.OutputStream.Write(buf, 0, buf.Length);
+                                }
+                                catch (Exception)
+                                {
+                                }
                                 return;
                             }
                             finally
@@ -214,6 +223,10 @@ namespace RD_Biometric_Service
             catch (Exception w)
             {
                 Console.WriteLine(w.ToString());
+                var msg = new Newtonsoft.Json.Linq.JObject();
+                msg.Add("status", -1);
+                msg.Add("message", "Plesae Ensure That Biometric RD Service is Running");
+                result = msg.ToString();
             }
 
             return "authenticate(" + result + ")";
