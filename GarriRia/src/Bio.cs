@@ -27,7 +27,7 @@ namespace GarriRia
         public string NfiqScore;
         [DataMember(Name = "na", EmitDefaultValue = true)]
         [XmlAttribute(AttributeName = "na")]
-        public string NotAvailable;
+        public string NumberOfAttempts;
         /// <summary>
         /// XmlText puts this string as the element body, so it must not contain unescaped markup.
         /// </summary>

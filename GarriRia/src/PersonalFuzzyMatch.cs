@@ -33,9 +33,9 @@ namespace GarriRia
         /// </summary>
         [XmlAttribute(AttributeName = "lav")]
         [DataMember(Name = "lav", EmitDefaultValue = true)]
-        public string LatinAttributeValue;
+        public string LocalAttributeValue;
         [DataMember(Name = "lmv", EmitDefaultValue = true)]
         [XmlAttribute(AttributeName = "lmv")]
-        public string LatinMatchValue;
+        public string LocalMatchValue;
     }
 }

@@ -36,7 +36,7 @@ namespace GarriRia.Proto
         private int _mv;
         [DefaultValue(0)]
         [ProtoMemberAttribute(3, IsRequired = false, Name = @"mv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int MotherVillage
+        public int MatchValue
         {
             get { return _mv; }
             set { _mv = value; }
@@ -52,7 +52,7 @@ namespace GarriRia.Proto
         private int _lmv;
         [DefaultValue(0)]
         [ProtoMemberAttribute(5, IsRequired = false, Name = @"lmv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int LocalMotherVillage
+        public int LocalMatchValue
         {
             get { return _lmv; }
             set { _lmv = value; }

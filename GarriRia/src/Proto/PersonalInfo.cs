@@ -42,7 +42,7 @@ namespace GarriRia.Proto
         private Ms _ms = Ms.E;
         [DefaultValue(Ms.E)]
         [ProtoMemberAttribute(1, IsRequired = false, Name = @"ms", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public Ms MaritalStatus
+        public Ms MatchStrategy
         {
             get { return _ms; }
             set { _ms = value; }
@@ -56,13 +56,13 @@ namespace GarriRia.Proto
             set { _name = value; }
         }
         /// <summary>
-        /// Ints default to 0 and are omitted at 0, so on the wire an Age or MotherVillage of 0
+        /// Ints default to 0 and are omitted at 0, so on the wire an Age or MatchValue of 0
         /// cannot be told apart from one that was never set.
         /// </summary>
         private int _mv = default(int);
         [DefaultValue(default(int))]
         [ProtoMemberAttribute(3, IsRequired = false, Name = @"mv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int MotherVillage
+        public int MatchValue
         {
             get { return _mv; }
             set { _mv = value; }
@@ -78,7 +78,7 @@ namespace GarriRia.Proto
         private int _lmv = default(int);
         [DefaultValue(default(int))]
         [ProtoMemberAttribute(5, IsRequired = false, Name = @"lmv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int LocalMotherVillage
+        public int LocalMatchValue
         {
             get { return _lmv; }
             set { _lmv = value; }
