@@ -109,7 +109,6 @@ namespace GarriRia
             Object retVal = null;
             XmlSerializer xs = new XmlSerializer(classType);
             Stream s = null;
-            XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             try
             {
                 s = new MemoryStream(Encoding.UTF8.GetBytes(xml));
@@ -137,7 +136,6 @@ namespace GarriRia
             Object retVal = null;
             XmlSerializer xs = new XmlSerializer(classType);
             Stream s = null;
-            XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             string xml = null;
 
             try

@@ -78,7 +78,6 @@ namespace RD_Biometric_Service
                 try
                 {
                     var userAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2;)";
-                    byte[] utfBytes = Encoding.UTF8.GetBytes("");
                     var url = $"http://127.0.0.1:{i}";
                     var webRequest = (HttpWebRequest)WebRequest.Create(url);
                     webRequest.Method = "RDSERVICE";
@@ -86,8 +85,8 @@ namespace RD_Biometric_Service
                     webRequest.ContentType = "text/xml; charset=utf-8";
                     webRequest.Accept = "*/*";
                     webRequest.KeepAlive = true;
-                    webRequest.ContentLength = utfBytes.Length;
-                    using (StreamReader reader = new StreamReader(((HttpWebResponse)webRequest.GetResponse()).GetResponseStream()))
+                    webRequest.ContentLength = 0;
+                    using (StreamReader reader = new StreamReader(webRequest.GetResponse().GetResponseStream()))
                     {
                         string text = reader.ReadToEnd();
                         XmlDocument xmlDocument = new XmlDocument();
@@ -95,10 +94,9 @@ namespace RD_Biometric_Service
                         text = text.Replace("\r", "");
                         xmlDocument.LoadXml(text);
 
-                        XmlNodeList elementsByTagName1 = xmlDocument.DocumentElement.SelectNodes("/RDService/Interface");
-                        String pathPortion;
+                        XmlNodeList interfaceNodes = xmlDocument.DocumentElement.SelectNodes("/RDService/Interface");
 
-                        foreach (XmlNode node in elementsByTagName1)
+                        foreach (XmlNode node in interfaceNodes)
                         {
                             // A missing attribute throws and the port counts as failed; paths set
                             // from earlier nodes remain.

@@ -211,11 +211,11 @@ namespace RD_Biometric_Service
                     xd.LoadXml(str);
 
 
-                    XmlNode id3 = xd.DocumentElement.SelectSingleNode("/DeviceInfo");
-                    string dpId = id3.Attributes["dpId"].InnerText;
+                    XmlNode deviceInfo = xd.DocumentElement.SelectSingleNode("/DeviceInfo");
+                    string dpId = deviceInfo.Attributes["dpId"].InnerText;
 
 
-                    Console.WriteLine("--" + id3.OuterXml);
+                    Console.WriteLine("--" + deviceInfo.OuterXml);
                     result = str;
                 }
 
@@ -285,9 +285,9 @@ namespace RD_Biometric_Service
                     xd.LoadXml(str);
 
 
-                    XmlNode id3 = xd.DocumentElement.SelectSingleNode("/PidData/Resp");
-                    string errCode = id3.Attributes["errCode"].InnerText;
-                    string errInfo = id3.Attributes["errInfo"].InnerText;
+                    XmlNode resp = xd.DocumentElement.SelectSingleNode("/PidData/Resp");
+                    string errCode = resp.Attributes["errCode"].InnerText;
+                    string errInfo = resp.Attributes["errInfo"].InnerText;
 
                     Console.WriteLine("--" + errCode + "--" + errInfo);
 
